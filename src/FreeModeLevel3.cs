@@ -1,0 +1,121 @@
+using UnityEngine;
+
+/// <summary>
+/// Drives one free-play stage. When the Player enters the trigger, it plays the hatch sequence,
+/// then shows Level4 and hides Level3.
+/// </summary>
+public class FreeModeLevel3 : MonoBehaviour
+{
+    public GameObject Level3;
+    public GameObject Level4;
+    public GameObject Eggs;
+    public GameObject Open;
+    public GameObject Close;
+    public GameObject Egg;
+    public GameObject Bow;
+    public GameObject Chick1;
+    public GameObject Chick2;
+    public GameObject Chick3;
+    public GameObject Chicken;
+    public GameObject Instantiate1;
+    public GameObject Instantiate2;
+    public GameObject Instantiate3;
+    public GameObject ChickS1;
+    public GameObject ChickS2;
+    public GameObject ChickE;
+    public GameObject Clock;
+    public GameObject JumpAnim1;
+    public GameObject JumpAnim2;
+
+    public GameObject Walk;
+    public GameObject whouse;
+    // Use this for initialization
+    void Start()
+    {
+        Open.SetActive(false);
+        Close.SetActive(false);
+        ChickS1.SetActive(false);
+        ChickS2.SetActive(true);
+
+    }
+
+    /// <summary>
+    /// Each Player entry schedules every step again.
+    /// </summary>
+    void OnTriggerEnter(Collider col)
+    {  
+        if (col.gameObject.tag == "Player")
+        {
+            Bow.GetComponent<Animator>().enabled = true;
+            GameTime.timestop = false;
+            ChickS2.SetActive(false);
+            ChickE.SetActive(true);
+            Instantiate1.SetActive(false);
+            Instantiate2.SetActive(false);
+            Instantiate3.SetActive(false);
+            // Egg itself stays active; only its collider and renderer go off.
+            Egg.GetComponent<BoxCollider>().enabled = false;
+            Egg.GetComponent<MeshRenderer>().enabled = false;
+            Chicken.SetActive(true);
+            bowAndArrow.GameControl = false;
+            Clock.GetComponent<Animator>().enabled = true;
+            JumpAnim1.SetActive(true);
+            JumpAnim1.GetComponent<Animator>().enabled = true;
+            JumpAnim2.GetComponent<Animator>().enabled = true;
+            whouse.SetActive(false);
+            // Invoke looks methods up by name, so renaming any target breaks the chain without a
+            // compile error. Chick3 starts at 1s, the bow hides at 2s, Chick1 and Chick2 start at
+            // 4s and Walk at 4.5s. The door closes at 6.5s, opens at 8.5s, and Level4 appears at
+            // 8.7s.
+            Invoke("t6", 1f);
+            Invoke("t5", 4f);
+            Invoke("t4", 4f);
+            Invoke("t3", 2f);
+            Invoke("t1", 4.5f); 
+        }
+    }
+    void t4() {
+
+        Chick1.GetComponent<Animator>().enabled = true;
+        ChickMove7.chick = true;
+    }
+    void t5() {
+
+        Chick2.GetComponent<Animator>().enabled = true;
+        ChickMove7and2.chick = true;
+    }
+    void t6() {
+
+        Chick3.GetComponent<Animator>().enabled = true;
+        ChickMove7and3.chick = true;
+    }
+    void t3() {
+
+        
+        Bow.SetActive(false);
+       
+    }
+    void t1() {
+        Walk.SetActive(true);
+        JumpAnim2.SetActive(false);
+        Eggs.SetActive(false);
+        Invoke("t2", 2f);
+    }
+    void t2() {
+        Close.SetActive(true);
+        Invoke("C1", 2f);
+    }
+    void C1()
+    {
+        Close.SetActive(false);
+        Open.SetActive(true);
+        Invoke("C2", .2f);
+    }
+    void C2()
+    {
+        Level4.SetActive(true);
+        Level3.SetActive(false);
+       
+    }
+
+}

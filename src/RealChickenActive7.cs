@@ -1,0 +1,206 @@
+using UnityEngine;
+using admob;
+using UnityEngine.Advertisements;
+public class RealChickenActive7 : MonoBehaviour {
+	
+	public GameObject Egg;
+	public GameObject Bow;
+	public GameObject Chick1;
+	public GameObject Chick2;
+	public GameObject Chick3;
+	public GameObject Chicken;
+	public GameObject Instantiate1;
+	public GameObject Instantiate2;
+	public GameObject Instantiate3;
+	public GameObject ChickS1;
+	public GameObject ChickS2;
+	public GameObject ChickE;
+	
+	public  GameObject Clock;
+	
+	public GameObject JumpAnim1;
+	public GameObject JumpAnim2;
+	
+	public GameObject Walk;
+	
+	public GameObject whouse;
+
+
+public GameObject RateUs;
+		
+		public GameObject LevelComplete;
+	bool OnlyOnce1;
+	/// <summary>
+	/// Starts loading the interstitial early. ChickS2 replaces ChickS1 from the start, and the
+	/// trigger hides ChickS2 later.
+	/// </summary>
+	void Start () {
+		admob.Admob.Instance().loadInterstitial();
+		OnlyOnce1 = true;
+		ChickS1.SetActive (false);
+		ChickS2.SetActive (true);
+		
+	}
+	
+	void OnTriggerEnter (Collider col) {
+		if (col.gameObject.tag == "Player") {
+			
+			Bow.GetComponent<Animator>().enabled = true;
+			GameTime.timestop = false;
+			ChickS2.SetActive(false);
+			ChickE.SetActive(true);
+			Instantiate1.SetActive(false);
+			Instantiate2.SetActive(false);
+			Instantiate3.SetActive(false);
+			Egg.GetComponent<BoxCollider>().enabled = false;
+			Egg.GetComponent<MeshRenderer>().enabled = false;
+			Chicken.SetActive(true);
+			bowAndArrow.GameControl = false;
+			
+			
+			
+			Clock.GetComponent<Animator>().enabled = true;
+			
+			JumpAnim1.SetActive(true);
+			
+			
+			JumpAnim1.GetComponent<Animator>().enabled = true;
+			
+			JumpAnim2.GetComponent<Animator>().enabled = true;
+			
+			
+			
+			whouse.SetActive(false);
+			
+
+			
+			
+			
+			
+			
+			// Timeline after the trigger: Chick3 starts at 1 s and the bow hides at 2 s. Chick1
+			// and Chick2 start at 4 s, the walk at 4.5 s, and the ads and panel at 8.5 s.
+			Invoke ("t6",1f);
+			
+			
+			
+			
+			Invoke ("t5",4f);
+			
+			Invoke ("t4" , 4f);
+			Invoke ("t3" , 2f);
+			
+			
+			Invoke ("t1",4.5f);
+			
+			
+		}
+	}
+	
+	/// <summary>
+	/// Each chick method starts one chick's animator and sets its matching flag; Chick1 pairs with
+	/// ChickMove7.
+	/// </summary>
+	void t4 () {
+		
+		Chick1.GetComponent<Animator>().enabled = true;
+		ChickMove7.chick = true;
+		
+	}
+	
+	void t5 () {
+		
+		Chick2.GetComponent<Animator>().enabled = true;
+		ChickMove7and2.chick = true;
+		
+	}
+	
+	void t6 () {
+		
+		Chick3.GetComponent<Animator>().enabled = true;
+		ChickMove7and3.chick = true;
+		
+	}
+	
+	
+	
+	
+	void t3 () {
+		
+		Bow.SetActive (false);
+	}
+	
+	void t1 () {
+		
+		Walk.SetActive (true);
+		JumpAnim2.SetActive (false);
+		Invoke ("t2" , 4f);
+		
+		
+	}
+	void t2 () {
+		
+		
+		Admob.Instance().showNativeBannerRelative(new AdSize(280,260), AdPosition.BOTTOM_LEFT, 0,  "ca-app-pub-0000000000000000/0000000000" , "LC1");
+		
+		// Networks are tried in order: Admob, Unity Ads, AppLovin, StartApp. Whichever shows is
+		// loaded again for next time.
+		if (OnlyOnce1) {
+			
+			if (Admob.Instance().isInterstitialReady()) {
+				
+				Admob.Instance().showInterstitial();
+				
+				Admob.Instance().loadInterstitial();
+				
+			}
+			
+			else if (Advertisement.IsReady()) {
+				
+				Advertisement.Show();
+				
+				OnlyOnce1 = false;
+				
+				
+			}
+			
+			else if(AppLovin.HasPreloadedInterstitial()){
+				
+				AppLovin.ShowInterstitial();
+				
+				AppLovin.PreloadInterstitial();
+				
+				OnlyOnce1 = false;
+				
+			}
+			else	 {
+				StartApp.StartAppWrapper.showAd();
+				
+				StartApp.StartAppWrapper.loadAd();
+				
+				OnlyOnce1 = false;
+			}
+			
+			
+			
+		}
+		
+		
+		// GetInt returns 0 for an unset "RS" key, so the rate-us panel shows until 1 is stored
+		// there.
+		if (PlayerPrefs.GetInt ("RS") != 1){
+			
+			RateUs.SetActive (true);
+			
+		}
+		
+		else {
+			
+			LevelComplete.SetActive (true);
+		}
+
+		
+	}
+	
+	
+}
