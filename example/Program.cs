@@ -64,7 +64,9 @@ static class Program {
 		Filled (levels);
 		levels.LoadingPannel.SetActive (false);
 		levels.L1.SetActive (false);
-		Filled (Add<RestartCode> ("Restart", null)).Lev1 = levels.L1;
+		RestartCode restart = Add<RestartCode> ("Restart", null);
+		restart.Lev1 = levels.L1;
+		Filled (restart);
 		intro = Add<Level1PannelCode> ("Level1Pannel", levels.L1);
 		intro.TimeCountPannel = levels.TimeCounterPannel;
 		intro.LevelPannel = Add<Image> ("LevelPannel", levels.L1).gameObject;
