@@ -29,8 +29,12 @@ public class RisingText : MonoBehaviour
         // Needs an active object named "Main Camera" with a Camera component.
         cam = GameObject.Find("Main Camera").GetComponent<Camera>();
 
-        crds_delta = new Vector3(0, 1, 0);
-        life_loss = 0.5f;
+        // Defaults only when no spawner has called setup before this first frame.
+        if (life_loss == 0)
+        {
+            crds_delta = new Vector3(0, 1, 0);
+            life_loss = 0.5f;
+        }
     }
 
 

@@ -61,6 +61,14 @@ public class ScreenTests : SceneTest {
 		Assert.Equal (cam.transform.rotation, points.transform.rotation);
 		Host.RunSeconds (0.6f);
 		Assert.Null (GameObject.Find ("Points"));
+
+		GameObject spawned = new GameObject ("Spawned");
+		spawned.AddComponent<TextMesh> ();
+		renderer = spawned.AddComponent<MeshRenderer> ();
+		spawned.AddComponent<RisingText> ().setup (10, 1, 3);
+		Host.RunSeconds (0.5f);
+		Assert.InRange (spawned.transform.position.y, 1.4f, 1.7f);
+		Assert.InRange (renderer.material.color.a, 0.4f, 0.6f);
 	}
 
 	[Fact]
