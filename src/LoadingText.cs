@@ -24,7 +24,7 @@ public class LoadingText : MonoBehaviour {
 	
 	
 	void Update () {
-		TimeR.text = formateTime();
+		TimeR.text = formateTime() +"%";
 		// Adds 38 per second to at, so the percent rises by about 38 per second; from 5 it reaches
 		// 100 in about 2.5 seconds.
 		at += 38 *(Time.deltaTime);

@@ -106,7 +106,7 @@ public class MenuTests : SceneTest {
 		Assert.False (loading.Text2.activeSelf);
 		Host.RunSeconds (2);
 		Assert.True (loading.Text2.activeSelf);
-		Assert.Equal ("100", loading.TimeR.text);
+		Assert.Equal ("100%", loading.TimeR.text);
 		Assert.Equal (100, loading.Seconds);
 	}
 
