@@ -53,6 +53,7 @@ public class Share : MonoBehaviour {
         screenTexture.Apply();
  
         byte[] dataToSave = screenTexture.EncodeToPNG();
+        Destroy(screenTexture);
  
         // save the file
         string destination = Path.Combine(Application.persistentDataPath, System.DateTime.Now.ToString("yyyy-MM-dd-HHmmss") + ".png");
