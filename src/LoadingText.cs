@@ -48,9 +48,8 @@ public class LoadingText : MonoBehaviour {
 	//Format the seconds to be 2 DIGITS
 	string formateTime()
 	{
-		int sec = Seconds;
 		// "D2" pads to at least two digits, so 5 shows as 05 and 100 as 100.
-		return sec.ToString("D2");
+		return Seconds.ToString("D2");
 		
 	}
 }

@@ -31,8 +31,7 @@ public class TimeFreeMode : MonoBehaviour {
 		/// D2 pads to at least two digits: 5 gives "05", 123 gives "123".
 		/// </summary>
 		string formateTime(){
-		int GameTime = Seconds;
-		return GameTime.ToString ("D2");
+		return Seconds.ToString ("D2");
 		}
 	
 }
