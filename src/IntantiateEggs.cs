@@ -7,7 +7,7 @@ public class IntantiateEggs : MonoBehaviour {
 	void Start () {
 		// Spawns at a hard-coded (0, 5, 0); spawnSpot is not used, so editing it in the inspector
 		// changes nothing.
-		GameObject clone = (GameObject) Instantiate(myCube, new Vector3(0f,5f, 0f),transform.rotation);
+		Instantiate(myCube, new Vector3(0f,5f, 0f),transform.rotation);
 		
 	}
 	
