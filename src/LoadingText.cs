@@ -37,7 +37,7 @@ public class LoadingText : MonoBehaviour {
 		}
 		// Exact equality is enough, since Seconds only climbs by 1 and stops once timestop turns
 		// false.
-		if (Seconds == 100f){
+		if (Seconds == 100){
 
 			Text2.SetActive (true);
 			timestop =false;
