@@ -295,7 +295,7 @@ public class LevelsSelectionCode : MonoBehaviour {
 			// The loading panel appears at once; only LeN hides it again, so it stays up the full
 			// 4 seconds.
 			LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 			Invoke ("Le1", 4);
 		// The menu panel is hidden right away; repeated taps can't queue more Invoke calls once it
 		// is gone.
@@ -305,49 +305,49 @@ public class LevelsSelectionCode : MonoBehaviour {
 	public void Level2(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le2", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level3(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le3", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level4(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le4", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level5(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le5", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level6(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le6", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level7(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le7", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level8(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le8", 4);
 		Pannel.SetActive(false);
 	}
@@ -355,49 +355,49 @@ public class LevelsSelectionCode : MonoBehaviour {
 	public void Level9(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le9", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level10(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le10", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level11(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le11", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level12(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le12", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level13(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le13", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level14(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le14", 4);
 		Pannel.SetActive(false);
 	}
 	public void Level15(){
 		AudioSource.PlayClipAtPoint(Click, transform.position);
 		LoadingPannel.SetActive(true);
-		Invoke("Add",2);
+		Invoke("ShowAd",2);
 		Invoke ("Le15", 4);
 		Pannel.SetActive(false);
 	}
@@ -409,7 +409,7 @@ public class LevelsSelectionCode : MonoBehaviour {
 	/// AdMob comes first; after showing, the next interstitial is loaded at once so a later level
 	/// load can use it.
 	/// </summary>
-	void Add(){
+	void ShowAd(){
 		if (Admob.Instance().isInterstitialReady()) {
 			Admob.Instance().showInterstitial();
 			Admob.Instance().loadInterstitial();		
