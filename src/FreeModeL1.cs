@@ -90,8 +90,7 @@ public class FreeModeL1 : MonoBehaviour {
 
 	void C2()
 	{
-		// Level2 is activated before Level1 is deactivated. If this script sits under Level1, its
-		// own Invokes stop once Level1 is inactive.
+		// Level2 is activated before Level1 is deactivated.
 		Level2.SetActive (true);
 		Level1.SetActive (false);
 	}
